@@ -17,6 +17,7 @@ namespace AnotherFileChooserDemo {
 
         public MainWindow() {
             InitializeComponent();
+            DataContext = this;
         }
 
         public ICommand ZmianaŚcieżki {
